@@ -98,8 +98,8 @@ public class DataManager : BaseDataManager
 			int temp = 0;
 			for (int i = 0; i < totalLevels; ++i)
 			{
-				// Stars count only on unlocked levels.
-				if(persistentObject.unlockLevels[i])
+				// Stars count only on playable levels.
+				if(isLevelActive(i/levelsPerPack,i%levelsPerPack))
 				{
 					temp+=persistentObject.starsLevels[i];
 				}
@@ -150,12 +150,9 @@ public class DataManager : BaseDataManager
 					if(isLevelActive(i,j)){
 						currentPack = i;
 						currentLevel = j;
-						break;
+						return;
 					}
 				}
-				// Stops at the highest active pack, so only that pack is searched for its last
-				// unlocked level.
-				break;
 			}
 		}
 
