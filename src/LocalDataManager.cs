@@ -7,10 +7,7 @@ using UnityEngine;
 /// </summary>
 public class LocalDataManager : MonoBehaviour
 {
-	public static LocalDataManager Instance {
-		get;
-		private set;
-	}
+	public static LocalDataManager Instance;
 
 	public bool isDataLoaded;
 

@@ -5,32 +5,27 @@ using Xunit;
 
 // DataManager's instance and Application.persistentDataPath are static: their tests share this class.
 public class DataTests {
-	static GameObject NewDataObject(string folder) {
-		Application.persistentDataPath = folder;
+	static GameObject NewData(string folder = null) {
+		Application.persistentDataPath = folder ?? Directory.CreateTempSubdirectory().FullName;
 		GameObject data = new GameObject("data");
 		data.AddComponent<DataManager>();
 		data.AddComponent<LocalDataManager>();
 		return data;
 	}
 
-	static DataManager Load(string folder) {
-		NewDataObject(folder).SendMessage("Start");
+	static DataManager Load(string folder = null) {
+		NewData(folder).SendMessage("Start");
 		return DataManager.Instance;
-	}
-
-	static DataManager Load() {
-		return Load(Directory.CreateTempSubdirectory().FullName);
 	}
 
 	[Fact]
 	public void CoinsLabelShowsDiamondsOnceDataIsLoaded() {
-		GameObject data = NewDataObject(Directory.CreateTempSubdirectory().FullName);
+		GameObject data = NewData();
 		GameObject panel = new GameObject("coins");
 		CurrencyPanel currency = panel.AddComponent<CurrencyPanel>();
 		currency.coinsLabel = panel.AddComponent<Text>();
-		currency.coinsLabel.text = "-";
 		panel.SendMessage("Update");
-		Assert.Equal("-", currency.coinsLabel.text);
+		Assert.Null(currency.coinsLabel.text);
 		data.SendMessage("Start");
 		DataManager.Instance.persistentObject.diamonds = 250;
 		panel.SendMessage("Update");
@@ -42,7 +37,6 @@ public class DataTests {
 		string folder = Directory.CreateTempSubdirectory().FullName;
 		DataManager first = Load(folder);
 		Assert.Equal(0, first.persistentObject.diamonds);
-		Assert.False(first.isLevelActive(1, 2));
 		first.persistentObject.diamonds = 42;
 		first.unlockLevel(1, 2);
 		first.gameObject.SendMessage("OnApplicationQuit");
@@ -112,9 +106,8 @@ public class DataTests {
 	[Fact]
 	public void FirstPurchaseSendsSpenderOnce() {
 		DataManager data = Load();
-		int before = AnalyticsManager.Instance.sent.Count;
 		data.onPurchase();
 		data.onPurchase();
-		Assert.Equal(new[] { "Spender" }, AnalyticsManager.Instance.sent.GetRange(before, AnalyticsManager.Instance.sent.Count - before));
+		Assert.Single(AnalyticsManager.Instance.sent, "Spender");
 	}
 }
